@@ -1,0 +1,58 @@
+public class jack_dialog_tree : Dialog_tree {
+   string event_were_a = "event_were_a";
+
+   override public void Start () {
+      base.Start ();
+   }
+
+   override public void check_branches_events() {
+      base.check_branches_events ();
+      // Once the first topic has been heard, its event opens branch "a1", which unlocks the
+      // follow-up question below.
+      if (root.get_event(event_were_a)){
+         set_branch ("a1");
+      } 
+   } 
+
+   override public void create_tree(){
+
+       //start
+      selected_item = new Dialog_item ("werew_intro_", 1, 12, "none", "none", "none" , "none" );
+      // The intro is marked to disappear after it plays once; later visits open with
+      // secondary_start_dialog instead.
+      selected_item.disapear_after_dialog ();
+      starting_dialog = selected_item;
+
+      selected_item = new Dialog_item ("werew_introb_", 1, 2, "none", "none", "none" , "none" );
+      secondary_start_dialog = selected_item;
+
+      selected_item = new Dialog_item ("werew_a_", 1, 13, "none", "none", "none" , "none" );
+      selected_item.event_name = event_were_a;
+      items.Add (selected_item);
+
+      // Tagged "a1", so it is offered only after check_branches_events has opened that branch.
+      selected_item = new Dialog_item ("werew_a1_", 1, 3, "none", "none", "none" , "a1" );
+      selected_item.title = "werew_a1_q";
+      items.Add (selected_item);
+
+
+      selected_item = new Dialog_item ("werew_b_", 1, 8, "none", "none", "none" , "none" );
+      // Sequence index 5 exists only because this item was built with 8 entries; shrinking that
+      // range below 6 makes this throw.
+      selected_item.dialog_sequence[5].talk_animation = "notalk";
+      items.Add (selected_item);
+
+
+      selected_item = new Dialog_item ("werew_c_", 1, 8, "none", "none", "none" , "none" );
+      items.Add (selected_item);
+
+
+      selected_item = new Dialog_item ("werew_d_", 1, 4, "none", "none", "none" , "none" );
+      items.Add (selected_item);
+
+
+      selected_item = new Dialog_item ("werew_exit_", 1, 2, "none", final_level, "none" , "none" );
+      items.Add (selected_item);
+
+   }
+}
