@@ -94,10 +94,9 @@ public class piggleton_dialogtree : Dialog_tree {
          if ( !root.get_event( "gsuflepig" )){
             talk.Add(new Talk_item("pigleton_b1_11_3", "talk", true, 5f));
          }
-         // With two or more requests the last one is not at reg_break_indx, so "and" goes in
-         // before it. With a single request nothing is added. With none, the count minus one is
-         // below the mark, so "and" is still inserted in front of the demand line.
-         if ( reg_break_indx != talk.Count - 1 ){
+         // With two or more requests "and" goes in before the last one. With one or none nothing
+         // is added.
+         if ( talk.Count - reg_break_indx >= 2 ){
             talk.Insert(talk.Count - 1,new Talk_item("pigleton_b1_11_and", "talk", true, 5f));
          }
          talk.Add(new Talk_item("pigleton_b1_11_oink", "talk", true, 5f));

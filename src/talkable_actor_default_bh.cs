@@ -79,9 +79,9 @@ public class talkable_actor_default_bh : MonoBehaviour, Italkable{
             body.SetTrigger(_anim);
 
          }else{
-            // The int Range excludes max_talk_indx, so the default of 1 always yields 1. The
-            // maximum has to be one above the highest clip index.
-            body.SetInteger(emote_indx_name, UnityEngine.Random.Range(1, max_talk_indx));
+            // max_talk_indx is the highest clip index. Range(1, max_talk_indx + 1) includes it,
+            // because the int upper bound is exclusive.
+            body.SetInteger(emote_indx_name, UnityEngine.Random.Range(1, max_talk_indx + 1));
             body.SetTrigger(_anim);
          }
 
