@@ -115,8 +115,8 @@ public static class scene {
       }else if (words[0] == "say"){
          string[] say = words[1].Split(' ');
          root.text_manager.set_conversation(new List<Talk_item>{ new Talk_item(root.scene_actors[say[0]], "", say[1], true, 2f) }, true);
-      }else if (mouse.ContainsKey(words[0]) && GameObject.Find(words[1]) != null){
-         GameObject.Find(words[1]).SendMessage(mouse[words[0]]);
+      }else if (mouse.ContainsKey(words[0]) && GameObject.Find(words[1]) is GameObject target){
+         target.SendMessage(mouse[words[0]]);
       }else{
          Console.WriteLine("? " + _command);
       }
