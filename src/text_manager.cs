@@ -39,7 +39,9 @@ public class text_manager : MonoBehaviour {
    void next_line(){
       if (line_indx >= 0){
          speaker(conversation[line_indx]).stop_talk();
-         get_text(false).Text = "";
+         if (text != null){
+            text.Text = "";
+         }
       }
       line_indx++;
       if (line_indx == conversation.Count){
