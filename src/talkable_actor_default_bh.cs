@@ -8,8 +8,8 @@ using System.Collections.Generic;
 public class talkable_actor_default_bh : MonoBehaviour, Italkable{
 
    const string talk_bool_name = "talking";
-   const string emote_bool_name = "emote";
-   const string emote_indx_name = "talk_indx";
+   const string emote_indx_name = "emote";
+   const string talk_indx_name = "talk_indx";
 
    public Color text_color = Color.white;
 
@@ -62,9 +62,9 @@ public class talkable_actor_default_bh : MonoBehaviour, Italkable{
             // The emote is reset first, so when the chance roll fails the emote stays at 0.
             // Range(0, emote_max + 1) is inclusive of emote_max, because the int upper bound is
             // exclusive.
-            body.SetInteger(emote_bool_name, 0);
+            body.SetInteger(emote_indx_name, 0);
             if (UnityEngine.Random.value <= emote_chance){
-               body.SetInteger(emote_bool_name , UnityEngine.Random.Range(0, emote_max + 1));
+               body.SetInteger(emote_indx_name , UnityEngine.Random.Range(0, emote_max + 1));
             }
          }
 
@@ -81,7 +81,7 @@ public class talkable_actor_default_bh : MonoBehaviour, Italkable{
          }else{
             // max_talk_indx is the highest clip index. Range(1, max_talk_indx + 1) includes it,
             // because the int upper bound is exclusive.
-            body.SetInteger(emote_indx_name, UnityEngine.Random.Range(1, max_talk_indx + 1));
+            body.SetInteger(talk_indx_name, UnityEngine.Random.Range(1, max_talk_indx + 1));
             body.SetTrigger(_anim);
          }
 
